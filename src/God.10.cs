@@ -91,7 +91,7 @@ namespace The_Adhara_War
             }
             else if (screenState == ScreenState.Retire || screenState == ScreenState.TitleMenu || screenState == ScreenState.NewGameMenu || screenState == ScreenState.OptionsMenu
                 || screenState == ScreenState.SkirmishMenu || screenState == ScreenState.WarRoom || screenState == ScreenState.Database || screenState == ScreenState.QuickNGData
-                || screenState == ScreenState.TitleDetect || screenState == ScreenState.Instance || screenState == ScreenState.Waiting)
+                || screenState == ScreenState.TitleDetect || screenState == ScreenState.Loading || screenState == ScreenState.Waiting)
             {
                 // The backdrop is always drawn at y -24, so its top 24 px sit above the screen in
                 // every state.
@@ -108,13 +108,13 @@ namespace The_Adhara_War
 
         void DrawCreditFade()
         {
-            spriteBatch.Draw(texCredit, new Vector2(640, 360), null, new Color(255, 255, 255, alphaTracker), 0f, new Vector2(texCredit.Width / 2, texCredit.Height / 2), 1f, SpriteEffects.None, 0f);
+            spriteBatch.Draw(texCredit, new Vector2(640, 360), null, new Color(255, 255, 255, (int)alphaTracker), 0f, new Vector2(texCredit.Width / 2, texCredit.Height / 2), 1f, SpriteEffects.None, 0f);
         }
 
         void DrawTitleFade()
         {
             // TorF switches the title logo between fading in and drawing fully opaque.
-            if (!TorF) { spriteBatch.Draw(texDisplay, new Vector2(640, 180), null, new Color(255, 255, 255, alphaTracker), 0f, new Vector2(texDisplay.Width / 2, texDisplay.Height / 2), 1f, SpriteEffects.None, 0f); }
+            if (!TorF) { spriteBatch.Draw(texDisplay, new Vector2(640, 180), null, new Color(255, 255, 255, (int)alphaTracker), 0f, new Vector2(texDisplay.Width / 2, texDisplay.Height / 2), 1f, SpriteEffects.None, 0f); }
             else { spriteBatch.Draw(texDisplay, new Vector2(640, 180), null, Color.White, 0f, new Vector2(texDisplay.Width / 2, texDisplay.Height / 2), 1f, SpriteEffects.None, 0f); }
         }
 

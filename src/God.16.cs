@@ -45,13 +45,13 @@ namespace The_Adhara_War
             spriteBatch.Draw(texSGHegemonyMeter, new Vector2(974 - texSGHegemonyMeter.Width, 73), new Color(displayColor1, menuTrans));
             // Bar width is half the stat in pixels, so hull 200 gives 100 px starting at x = 306.
             // The shield bar is drawn afterwards over the top half (height 9) of this hull bar.
-            spriteBatch.Draw(texScaler, new Rectangle(306, 74, guardShip.hull / 2, 18), new Color(0, 96, 191, menuTrans));
-            if (guardShip.shield > 0) spriteBatch.Draw(texScaler, new Rectangle(306, 74, guardShip.shield / 2, 9), new Color(32, 143, 255, menuTrans));
-            spriteBatch.Draw(texScaler, new Rectangle(306, 93, guardShip.power / 2, 9), new Color(128, 191, 255, menuTrans));
+            spriteBatch.Draw(texScaler, new Rectangle(306, 74, guardShip.hull / 2, 18), new Color(0, 96, 191, (int)menuTrans));
+            if (guardShip.shield > 0) spriteBatch.Draw(texScaler, new Rectangle(306, 74, guardShip.shield / 2, 9), new Color(32, 143, 255, (int)menuTrans));
+            spriteBatch.Draw(texScaler, new Rectangle(306, 93, guardShip.power / 2, 9), new Color(128, 191, 255, (int)menuTrans));
             // Hegemony bars grow leftward from x = 973, so x is 973 minus the width. Hull 200
             // gives x = 873 and width 100. Only the Guard side draws a shield bar.
-            spriteBatch.Draw(texScaler, new Rectangle(973 - hegemonyShip.hull / 2, 74, hegemonyShip.hull / 2, 18), new Color(240, 120, 0, menuTrans));
-            spriteBatch.Draw(texScaler, new Rectangle(973 - hegemonyShip.power / 2, 93, hegemonyShip.power / 2, 9), new Color(255, 191, 128, menuTrans));
+            spriteBatch.Draw(texScaler, new Rectangle(973 - hegemonyShip.hull / 2, 74, hegemonyShip.hull / 2, 18), new Color(240, 120, 0, (int)menuTrans));
+            spriteBatch.Draw(texScaler, new Rectangle(973 - hegemonyShip.power / 2, 93, hegemonyShip.power / 2, 9), new Color(255, 191, 128, (int)menuTrans));
             // Guard prompts and icons appear only when a player is on side 1. opMenuString1 sets
             // which button-prompt style is used, whichever side is drawn.
             if (player1Side == 1 || player2Side == 1)

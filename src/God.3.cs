@@ -37,7 +37,7 @@ namespace The_Adhara_War
                     DrawLoading();
                     break;
                 case ScreenState.LogoFade:
-                    BeginSpriteBatch(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, menuMatrix);
+                    BeginSpriteBatch(BlendState.NonPremultiplied, SpriteSortMode.Immediate, menuMatrix);
                     DrawLogoFade();
                     break;
                 case ScreenState.CreditFade:
@@ -45,7 +45,7 @@ namespace The_Adhara_War
                     DrawCreditFade();
                     break;
                 case ScreenState.ContinueFade:
-                    BeginSpriteBatch(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, backdropMatrix);
+                    BeginSpriteBatch(BlendState.NonPremultiplied, SpriteSortMode.Immediate, backdropMatrix);
                     DrawBackdrop();
                     break;
                 case ScreenState.TitleFade:
@@ -77,16 +77,16 @@ namespace The_Adhara_War
                     DrawOptionsMenu();
                     break;
                 case ScreenState.ShootingGallery:
-                    BeginSpriteBatch(SpriteBlendMode.AlphaBlend, SpriteSortMode.BackToFront, galleryMatrix);
+                    BeginSpriteBatch(BlendState.NonPremultiplied, SpriteSortMode.BackToFront, galleryMatrix);
                     DrawShootingGallery();
                     spriteBatch.End();
                     // Explosions get their own additive batch on the same gallery camera so they
                     // brighten the sprites drawn beneath them.
-                    BeginSpriteBatch(SpriteBlendMode.Additive, SpriteSortMode.BackToFront, galleryMatrix);
+                    BeginSpriteBatch(BlendState.Additive, SpriteSortMode.BackToFront, galleryMatrix);
                     DrawSGExplosions();
                     spriteBatch.End();
                     // Stats use the menu camera so they stay put while the gallery camera moves.
-                    BeginSpriteBatch(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, menuMatrix);
+                    BeginSpriteBatch(BlendState.NonPremultiplied, SpriteSortMode.Immediate, menuMatrix);
                     DrawSGStats();
                     break;
                 case ScreenState.WarRoom:
@@ -97,7 +97,7 @@ namespace The_Adhara_War
                         // The war room batch has to close before explosions can switch to additive
                         // blending, and this batch stays open for the final End.
                         spriteBatch.End();
-                        BeginSpriteBatch(SpriteBlendMode.Additive, SpriteSortMode.BackToFront, menuMatrix);
+                        BeginSpriteBatch(BlendState.Additive, SpriteSortMode.BackToFront, menuMatrix);
                         // The sheet is split into 15 frames of equal width; each frame is taken as
                         // a square the height of the texture, so the sheet is assumed to be 15
                         // frames wide. Example: a 1500x100 sheet at frame 3 gives x = 300, size
@@ -115,10 +115,10 @@ namespace The_Adhara_War
                     DrawQuickNGData();
                     break;
                 case ScreenState.QuickSGData:
-                    BeginSpriteBatch(SpriteBlendMode.AlphaBlend, SpriteSortMode.BackToFront, galleryMatrix);
+                    BeginSpriteBatch(BlendState.NonPremultiplied, SpriteSortMode.BackToFront, galleryMatrix);
                     DrawQuickSGDataA();
                     spriteBatch.End();
-                    BeginSpriteBatch(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, menuMatrix);
+                    BeginSpriteBatch(BlendState.NonPremultiplied, SpriteSortMode.Immediate, menuMatrix);
                     DrawQuickSGDataB();
                     break;
             }
@@ -134,18 +134,18 @@ namespace The_Adhara_War
         /// Saves no device state, so each batch leaves its render states set for whatever draws
         /// next.
         /// </summary>
-        private void BeginSpriteBatch(SpriteBlendMode blendMode, SpriteSortMode sortMode, Matrix transform)
+        private void BeginSpriteBatch(BlendState blendMode, SpriteSortMode sortMode, Matrix transform)
         {
-            spriteBatch.Begin(blendMode, sortMode, SaveStateMode.None, transform);
+            spriteBatch.Begin(sortMode, blendMode, null, null, null, null, transform);
         }
 
         // Draws the backdrop with its own camera, then opens the batch for the menu layer.
         private void DrawBackdropLayer(Matrix backdropMatrix, Matrix menuMatrix)
         {
-            BeginSpriteBatch(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, backdropMatrix);
+            BeginSpriteBatch(BlendState.NonPremultiplied, SpriteSortMode.Immediate, backdropMatrix);
             DrawBackdrop();
             spriteBatch.End();
-            BeginSpriteBatch(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, menuMatrix);
+            BeginSpriteBatch(BlendState.NonPremultiplied, SpriteSortMode.Immediate, menuMatrix);
         }
     }
 }
