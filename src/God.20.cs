@@ -172,12 +172,5 @@ namespace The_Adhara_War
             LoadWarRoom();
         }
 
-        private void UpdateWarRoom()
-        {
-        }
-
-        private void DrawWarRoom()
-        {
-        }
     }
 }
