@@ -158,8 +158,8 @@ namespace The_Adhara_War
                     case "The Stand": guard = new byte[] { 7, 2, 3 }; hegemony = new byte[] { 14, 9 }; break;
                     default: guard = new byte[] { 1, 2, 3 }; hegemony = new byte[] { 8, 9, 10 }; break;
                 }
-                for (int i = 0; i < guard.Length; i++) PutShip((2 + i) * wrColumns + guardColumn - i % 2, guard[i]);
-                for (int i = 0; i < hegemony.Length; i++) PutShip((2 + i) * wrColumns + hegemonyColumn + i % 2, hegemony[i]);
+                for (int i = 0; i < guard.Length; i++) PutShip((2 + i) * wrColumns + guardColumn + i % 2, guard[i]);
+                for (int i = 0; i < hegemony.Length; i++) PutShip((2 + i) * wrColumns + hegemonyColumn - i % 2, hegemony[i]);
             }
             // Each side's cursor starts on its home.
             wrSectorGuard = (byte)adhara;

@@ -48,7 +48,8 @@ namespace The_Adhara_War
             if (tutorial && UpdateTutorial()) return;
             if (!HumanSide(wrTurn + 1))
             {
-                UpdateAITurn();
+                // In the tutorial the Hegemony only passes its turns.
+                if (tutorial) EndTurn(); else UpdateAITurn();
                 return;
             }
             if (gamePaused)
@@ -71,6 +72,7 @@ namespace The_Adhara_War
         {
             byte side = (byte)(wrTurn + 1);
             if (side == 1) guardResources += Income(1); else hegemonyResources += Income(2);
+            if (!HumanSide(side)) AIStartTurn(side);
             int gate = -1;
             for (int i = 0; i < sectors.Length; i++)
             {

@@ -57,7 +57,7 @@ namespace The_Adhara_War
             wrCursorXHegemony = sectors[wrSectorHegemony].sectorX - 1;
             wrCursorYHegemony = sectors[wrSectorHegemony].sectorY - 1;
             spriteBatch.Draw(texCursorB, wrTurn == 0 ? new Vector2(wrCursorXGuard, wrCursorYGuard) : new Vector2(wrCursorXHegemony, wrCursorYHegemony), SideColor(wrTurn + 1, 255));
-            if (commandState == CommandState.Jumping)
+            if (commandState == CommandState.Jumping || commandState == CommandState.AIDelay60J)
             {
                 wrCursorXJump = sectors[wrSectorJump].sectorX - 1;
                 wrCursorYJump = sectors[wrSectorJump].sectorY - 1;

@@ -54,5 +54,39 @@ namespace Game.Tests
                 Assert.Equal(2, d.Get<int>("wrTurnNumber"));
             });
         }
+    
+        [Fact]
+        public void TwoAISidesPlayACampaignToItsEnd()
+        {
+            GameDriver.Play(d =>
+            {
+                d.BootToTitleMenu();
+                d.Tap(Button.A);
+                d.Tap(Button.A);
+                Assert.Equal("AI (Easy)", d.Get<string>("ngMenuString1"));
+                d.Tap(Button.Right);
+                d.Tap(Button.Up);
+                d.Tap(Button.A);
+                d.Tap(Button.A); d.Tap(Button.A); d.Tap(Button.A);
+                Assert.Equal("WarRoom", d.State);
+                int start = d.Frame;
+                // Battles between two AIs can run long; each is cut short by leaving both ships
+                // one hull point, so that the battle's own damage path decides it.
+                for (int k = 0; k < 400 && d.Command != "Victory"; k++)
+                {
+                    d.Frames(250);
+                    if (d.State != "ShootingGallery") continue;
+                    foreach (var ship in new[] { d.Get<object>("guardShip"), d.Get<object>("hegemonyShip") })
+                    {
+                        ship.GetType().GetField("hull").SetValue(ship, Math.Min(1, (int)ship.GetType().GetField("hull").GetValue(ship)));
+                        ship.GetType().GetField("shield").SetValue(ship, 0);
+                    }
+                }
+                Console.WriteLine($"DBG {d.Frame} turn {d.Get<int>("wrTurnNumber")} {d.State} {d.Command} G{d.Get<int>("guardStrength")}/{d.Get<byte>("guardPlatforms")} H{d.Get<int>("hegemonyStrength")}/{d.Get<byte>("hegemonyPlatforms")} res {d.Get<int>("guardResources")}/{d.Get<int>("hegemonyResources")}");
+                Console.WriteLine("campaign frames: " + (d.Frame - start) + ", turns: " + d.Get<int>("wrTurnNumber"));
+                Assert.True(d.Get<bool>("guardVictory") || d.Get<bool>("hegemonyVictory"));
+                Assert.False(d.Get<bool>("defeat"));
+            });
+        }
     }
 }
