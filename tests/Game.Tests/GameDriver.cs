@@ -35,34 +35,44 @@ namespace Game.Tests
         public static void Play(Action<GameDriver> test, int padCount = 1)
         {
             Exception failure = null;
-            using (var god = new God())
+            try
             {
-                var driver = new GameDriver(god, padCount) { gameThread = Thread.CurrentThread };
-                god.Components.Add(driver);
-                god.Exiting += (s, e) => driver.DetachPads();
-                EventHandler<System.Runtime.ExceptionServices.FirstChanceExceptionEventArgs> seen =
-                    (s, e) => { if (Thread.CurrentThread == driver.gameThread) driver.thrown = e.Exception; };
-                AppDomain.CurrentDomain.FirstChanceException += seen;
-                god.IsFixedTimeStep = false;
-                var thread = new Thread(() =>
+                using (var god = new God())
                 {
-                    driver.testTurn.Wait();
-                    try { if (!driver.gameEnded) test(driver); }
-                    catch (Exception e) { failure = e; }
-                    driver.testDone = true;
-                    driver.gameTurn.Release();
-                });
-                thread.Start();
-                god.Run();
-                driver.gameEnded = true;
-                driver.testTurn.Release();
-                thread.Join();
-                AppDomain.CurrentDomain.FirstChanceException -= seen;
+                    var driver = new GameDriver(god, padCount) { gameThread = Thread.CurrentThread };
+                    god.Components.Add(driver);
+                    god.Exiting += (s, e) => driver.DetachPads();
+                    EventHandler<System.Runtime.ExceptionServices.FirstChanceExceptionEventArgs> seen =
+                        (s, e) => { if (Thread.CurrentThread == driver.gameThread) driver.thrown = e.Exception; };
+                    AppDomain.CurrentDomain.FirstChanceException += seen;
+                    god.IsFixedTimeStep = false;
+                    var thread = new Thread(() =>
+                    {
+                        driver.testTurn.Wait();
+                        try { if (!driver.gameEnded) test(driver); }
+                        catch (Exception e) { failure = e; }
+                        driver.testDone = true;
+                        driver.gameTurn.Release();
+                    });
+                    thread.Start();
+                    // Run also ends by a Draw that throws: the test thread is released all the same.
+                    try { god.Run(); }
+                    finally
+                    {
+                        driver.gameEnded = true;
+                        driver.testTurn.Release();
+                        thread.Join();
+                        AppDomain.CurrentDomain.FirstChanceException -= seen;
+                    }
+                }
             }
-            // MonoGame leaves the disposed game's GL context for the next game's loop to delete,
-            // after SDL has quit, which crashes it: the context went with the display.
-            ((System.Collections.IList)typeof(Microsoft.Xna.Framework.Graphics.GraphicsDevice)
-                .GetField("_disposeContexts", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            finally
+            {
+                // MonoGame leaves the disposed game's GL context for the next game's loop to
+                // delete, after SDL has quit, which crashes it: the context went with the display.
+                ((System.Collections.IList)typeof(Microsoft.Xna.Framework.Graphics.GraphicsDevice)
+                    .GetField("_disposeContexts", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            }
             if (failure != null) throw new Exception("test failed", failure);
         }
 
