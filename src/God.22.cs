@@ -157,7 +157,7 @@ namespace The_Adhara_War
                     else if (SidePress(Buttons.B)) Back(CommandState.Ship);
                     break;
                 case CommandState.Platform:
-                    if (SidePress(Buttons.A) && ShipyardReady(here)) { Command(CommandState.BuildShip); SetBuildCursor(400); }
+                    if (SidePress(Buttons.A) && ShipyardReady(here) && here.ship == 0) { Command(CommandState.BuildShip); SetBuildCursor(400); }
                     else if (SidePress(Buttons.X)) Command(CommandState.ScrapPlatform);
                     else if (SidePress(Buttons.B)) Back(CommandState.Root);
                     break;
