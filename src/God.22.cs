@@ -18,6 +18,8 @@ namespace The_Adhara_War
         private void UpdateWarRoom()
         {
             AnimateWarRoom();
+            // A jump that ended in a battle has left the map: nothing is judged until it is over.
+            if (screenState != ScreenState.WarRoom) return;
             RefreshMap();
             if (commandState == CommandState.SGDetonation || commandState == CommandState.Detonating || commandState == CommandState.AIDetonating)
             {
