@@ -18,6 +18,8 @@ namespace The_Adhara_War
         private void UpdateWarRoom()
         {
             AnimateWarRoom();
+            // A jump that ended in a battle has left the map: nothing is judged until it is over.
+            if (screenState != ScreenState.WarRoom) return;
             RefreshMap();
             if (commandState == CommandState.SGDetonation || commandState == CommandState.Detonating || commandState == CommandState.AIDetonating)
             {
@@ -159,7 +161,7 @@ namespace The_Adhara_War
                     else if (SidePress(Buttons.B)) Back(CommandState.Ship);
                     break;
                 case CommandState.Platform:
-                    if (SidePress(Buttons.A) && ShipyardReady(here)) { Command(CommandState.BuildShip); SetBuildCursor(400); }
+                    if (SidePress(Buttons.A) && ShipyardReady(here) && here.ship == 0) { Command(CommandState.BuildShip); SetBuildCursor(400); }
                     else if (SidePress(Buttons.X)) Command(CommandState.ScrapPlatform);
                     else if (SidePress(Buttons.B)) Back(CommandState.Root);
                     break;
