@@ -73,11 +73,6 @@ namespace Game.Tests
                 ((System.Collections.IList)typeof(Microsoft.Xna.Framework.Graphics.GraphicsDevice)
                     .GetField("_disposeContexts", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
             }
-            // MonoGame queues the finished game's GL context for deletion and deletes it while
-            // the next game runs, after its window is gone: Mesa then crashes the process
-            // (MonoGame issue 7353). The test host ends soon anyway, so the context is left.
-            var queue = typeof(Microsoft.Xna.Framework.Graphics.GraphicsDevice).GetField("_disposeContexts", BindingFlags.Static | BindingFlags.NonPublic);
-            ((System.Collections.IList)queue.GetValue(null)).Clear();
             if (failure != null) throw new Exception("test failed", failure);
         }
 
