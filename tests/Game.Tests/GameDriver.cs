@@ -21,6 +21,8 @@ namespace Game.Tests
         private readonly IntPtr[] pads = new IntPtr[4];
         private readonly int padCount;
         private bool testDone, gameEnded;
+        private Thread gameThread;
+        private Exception thrown;
         public int Frame { get; private set; }
 
         private GameDriver(God god, int padCount) : base(god)
@@ -35,8 +37,12 @@ namespace Game.Tests
             Exception failure = null;
             using (var god = new God())
             {
-                var driver = new GameDriver(god, padCount);
+                var driver = new GameDriver(god, padCount) { gameThread = Thread.CurrentThread };
                 god.Components.Add(driver);
+                god.Exiting += (s, e) => driver.DetachPads();
+                EventHandler<System.Runtime.ExceptionServices.FirstChanceExceptionEventArgs> seen =
+                    (s, e) => { if (Thread.CurrentThread == driver.gameThread) driver.thrown = e.Exception; };
+                AppDomain.CurrentDomain.FirstChanceException += seen;
                 god.IsFixedTimeStep = false;
                 var thread = new Thread(() =>
                 {
@@ -51,7 +57,12 @@ namespace Game.Tests
                 driver.gameEnded = true;
                 driver.testTurn.Release();
                 thread.Join();
+                AppDomain.CurrentDomain.FirstChanceException -= seen;
             }
+            // MonoGame leaves the disposed game's GL context for the next game's loop to delete,
+            // after SDL has quit, which crashes it: the context went with the display.
+            ((System.Collections.IList)typeof(Microsoft.Xna.Framework.Graphics.GraphicsDevice)
+                .GetField("_disposeContexts", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
             if (failure != null) throw new Exception("test failed", failure);
         }
 
@@ -60,10 +71,14 @@ namespace Game.Tests
             if (Frame++ == 0) AttachPads();
             testTurn.Release();
             gameTurn.Wait();
-            if (!testDone) return;
-            foreach (var pad in pads) if (pad != IntPtr.Zero) SDL_JoystickClose(pad);
+            if (testDone) Game.Exit();
+        }
+
+        private void DetachPads()
+        {
+            for (int i = 0; i < pads.Length; i++) if (pads[i] != IntPtr.Zero) SDL_JoystickClose(pads[i]);
+            Array.Clear(pads);
             while (SDL_NumJoysticks() > 0) SDL_JoystickDetachVirtual(0);
-            Game.Exit();
         }
 
         private void AttachPads()
@@ -81,11 +96,20 @@ namespace Game.Tests
         {
             for (int i = 0; i < n; i++)
             {
-                if (gameEnded) throw new InvalidOperationException("the game ended (an exception in Update calls Exit)");
+                if (gameEnded) throw new InvalidOperationException("the game ended (an exception in Update calls Exit)", thrown);
                 gameTurn.Release();
                 testTurn.Wait();
             }
-            if (gameEnded) throw new InvalidOperationException("the game ended (an exception in Update calls Exit)");
+            if (gameEnded) throw new InvalidOperationException("the game ended (an exception in Update calls Exit)", thrown);
+        }
+
+        /// <summary>Runs frames until the game ends of itself, which must not be by an exception.</summary>
+        public void UntilEnded(int max = 10)
+        {
+            thrown = null;
+            for (int i = 0; i < max && !gameEnded; i++) { gameTurn.Release(); testTurn.Wait(); }
+            if (!gameEnded) throw new TimeoutException("the game did not end in " + max + " frames");
+            if (thrown != null) throw new InvalidOperationException("the game ended by an exception", thrown);
         }
 
         /// <summary>Runs frames until the condition holds; fails after max frames.</summary>
