@@ -25,6 +25,10 @@ namespace Game.Tests
         private Exception thrown;
         public int Frame { get; private set; }
 
+        /// <summary>False skips the game's Draw on the frames that follow, for long stretches
+        /// where only the game's state matters.</summary>
+        public bool Drawing { get; set; } = true;
+
         private GameDriver(God god, int padCount) : base(god)
         {
             God = god;
@@ -71,6 +75,7 @@ namespace Game.Tests
             if (Frame++ == 0) AttachPads();
             testTurn.Release();
             gameTurn.Wait();
+            if (!Drawing) Game.SuppressDraw();
             if (testDone) Game.Exit();
         }
 
@@ -138,6 +143,19 @@ namespace Game.Tests
         {
             SDL_JoystickSetVirtualAxis(pads[pad], 0, (short)(x * 32767));
             SDL_JoystickSetVirtualAxis(pads[pad], 1, (short)(-y * 32767));
+        }
+
+        /// <summary>Right stick, as Stick.</summary>
+        public void RightStick(float x, float y, int pad = 0)
+        {
+            SDL_JoystickSetVirtualAxis(pads[pad], 2, (short)(x * 32767));
+            SDL_JoystickSetVirtualAxis(pads[pad], 3, (short)(-y * 32767));
+        }
+
+        /// <summary>A trigger, 0..1; SDL reads the axis minimum as a released trigger.</summary>
+        public void Trigger(bool right, float value, int pad = 0)
+        {
+            SDL_JoystickSetVirtualAxis(pads[pad], right ? 5 : 4, (short)(value * 65535 - 32768));
         }
 
         private static FieldInfo Field(string name)
