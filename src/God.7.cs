@@ -54,6 +54,7 @@ namespace The_Adhara_War
                 {
                     sfxWindowClose.Play(.1f, 0, 0);
                     lockedFeature = false;
+                    lockedMultiplayer = false;
                 }
             }
             else if (Guide.IsVisible == false && base.IsActive == true)

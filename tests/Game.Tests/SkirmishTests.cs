@@ -1,0 +1,106 @@
+using System;
+using The_Adhara_War;
+using Xunit;
+using static Game.Tests.GameDriver.Button;
+
+namespace Game.Tests
+{
+    public class SkirmishTests
+    {
+        /// <summary>Boots and opens the Skirmish menu from the title (Down to Skirmish, A).</summary>
+        internal static void Open(GameDriver d)
+        {
+            d.BootToTitleMenu();
+            d.Tap(Down);
+            d.Tap(A);
+            Assert.Equal("SkirmishMenu", d.State);
+        }
+
+        /// <summary>Start on the pad, B to ask, A to forfeit.</summary>
+        internal static void Forfeit(GameDriver d, int pad = 0)
+        {
+            d.Tap(Start, pad);
+            d.Tap(B, pad);
+            d.Tap(A, pad);
+        }
+
+        [Fact]
+        public void DeclareWarBriefsTheFirstBattleAndTheBattleComesBackToTheMenu()
+        {
+            GameDriver.Play(d =>
+            {
+                Open(d);
+                d.Tap(Down); d.Tap(Right); d.Tap(A);            // the guard grid's second ship
+                Assert.Equal(2, d.Get<byte>("guardSelect"));
+                d.Tap(Down); d.Tap(Down); d.Tap(A);             // Declare War; the hegemony keeps 8
+                Assert.Equal("QuickSGData", d.State);
+                d.Tap(A);
+                Assert.Equal("ShootingGallery", d.State);
+                Assert.Equal(2, d.Get<Ship>("guardShip").ID);
+                Assert.InRange(d.Get<Ship>("hegemonyShip").ID, 1, 7);
+
+                Forfeit(d);
+                Assert.Equal("SkirmishMenu", d.State);
+                Assert.Equal(8, d.Get<byte>("hegemonySelect"));  // random again for the next battle
+                d.Tap(A);                                         // within the 15-frame wait: ignored
+                Assert.Equal("SkirmishMenu", d.State);
+                d.Until(() => d.Get<byte>("waitTimer") == 0, 15, "the end of the wait");
+                d.Tap(A);
+                Assert.Equal("ShootingGallery", d.State);         // briefed once only
+            });
+        }
+
+        [Fact]
+        public void SidesCycleTrialLocksCloseWithBAndShipHelpHasTwoPages()
+        {
+            GameDriver.Play(d =>
+            {
+                Open(d);
+                foreach (var label in new[] { "AI (Easy)", "AI (Normal)", "AI (Hard)", "Player 1" })
+                {
+                    d.Tap(A);
+                    Assert.Equal(label, d.Get<string>("skMenuString1"));
+                }
+                Assert.Equal(1, d.Get<byte>("player1Side"));
+
+                // Player 2 on the hegemony; in the trial a second pad's A brings the lock notice.
+                d.Tap(Left); d.Tap(A); d.Tap(A);
+                Assert.Equal("Player 2", d.Get<string>("skMenuString3"));
+                d.Tap(A, 1);
+                Assert.True(d.Get<bool>("lockedFeature") && d.Get<bool>("lockedMultiplayer"));
+                d.Tap(B);
+                Assert.False(d.Get<bool>("lockedFeature"));
+                Assert.False(d.Get<bool>("player2Engaged"));
+
+                // The battlefield is locked too, and its notice is the battlefield one.
+                d.Tap(Left); d.Tap(A);
+                Assert.True(d.Get<bool>("lockedFeature"));
+                Assert.False(d.Get<bool>("lockedMultiplayer"));
+                Assert.Equal("Random", d.Get<string>("skMenuString2"));
+                d.Tap(B);
+
+                // Declare War waits for player 2's pad; B closes the prompt.
+                d.Tap(Down); d.Tap(A);
+                Assert.True(d.Get<bool>("declaringWar"));
+                d.Tap(B);
+                Assert.False(d.Get<bool>("declaringWar"));
+                Assert.Equal("SkirmishMenu", d.State);
+
+                // Help: the random slot has one page; a ship has two, and B twice closes it.
+                d.Tap(Left); d.Tap(Y);
+                Assert.Equal("GuardQuestionMark", d.Get<object>("infoState").ToString());
+                d.Tap(A);
+                Assert.Equal(0, d.Get<byte>("infoPage"));
+                d.Tap(B);
+                d.Tap(Left); d.Tap(Y);
+                Assert.Equal("ISBT", d.Get<object>("infoState").ToString());
+                d.Tap(A);
+                Assert.Equal(1, d.Get<byte>("infoPage"));
+                d.Tap(B);
+                Assert.Equal("ISBT", d.Get<object>("infoState").ToString());
+                d.Tap(B);
+                Assert.Equal("None", d.Get<object>("infoState").ToString());
+            }, padCount: 2);
+        }
+    }
+}
