@@ -37,12 +37,12 @@ namespace The_Adhara_War
                     // tell the two apart even though skMenuString2 is overwritten here.
                     skRandomPhenom = true;
 
-                    // Random.Next has an exclusive upper bound, so chance is 0..16. The value 16
+                    // Random.Next has an exclusive upper bound, so chance is 0..17. The value 17
                     // falls through to the final else below.
-                    chance = diceRoll.Next(0, 17);
+                    chance = diceRoll.Next(0, 18);
 
                     if (chance == 0) { skMenuString2 = "Asteroid Field"; }
-                    else if (chance == 0) { skMenuString2 = "Magnetar"; }
+                    else if (chance == 16) { skMenuString2 = "Magnetar"; }
                     else if (chance == 1) { skMenuString2 = "Microsingularity"; }
                     else if (chance == 2) { skMenuString2 = "Blue Nebula"; }
                     else if (chance == 3) { skMenuString2 = "Green Nebula"; }

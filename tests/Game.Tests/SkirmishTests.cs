@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using The_Adhara_War;
 using Xunit;
 using static Game.Tests.GameDriver.Button;
@@ -22,6 +23,20 @@ namespace Game.Tests
             d.Tap(Start, pad);
             d.Tap(B, pad);
             d.Tap(A, pad);
+        }
+
+        /// <summary>A stand-in for the game's dice, set by reflection: each range's rolls walk
+        /// through its values in turn (min, min + 1, ...), so a few rolls reach every value.</summary>
+        internal sealed class CyclingDice : Random
+        {
+            private readonly Dictionary<(int, int), int> rolls = new Dictionary<(int, int), int>();
+
+            public override int Next(int minValue, int maxValue)
+            {
+                rolls.TryGetValue((minValue, maxValue), out int n);
+                rolls[(minValue, maxValue)] = n + 1;
+                return minValue + n % Math.Max(1, maxValue - minValue);
+            }
         }
 
         [Fact]
@@ -101,6 +116,30 @@ namespace Game.Tests
                 d.Tap(B);
                 Assert.Equal("None", d.Get<object>("infoState").ToString());
             }, padCount: 2);
+        }
+
+        [Fact]
+        public void ARandomBattlefieldCanBeMagnetar()
+        {
+            GameDriver.Play(d =>
+            {
+                Open(d);
+                d.Set("diceRoll", new CyclingDice());
+                d.Tap(Right); d.Tap(Down);                        // the battlefield, then Declare War
+                d.Drawing = false;
+                var rolled = new HashSet<string>();
+                for (int i = 0; i < 18; i++)
+                {
+                    d.Until(() => d.Get<byte>("waitTimer") == 0, 20, "the menu's wait");
+                    d.Tap(A);
+                    if (d.State == "QuickSGData") d.Tap(A);
+                    Assert.Equal("ShootingGallery", d.State);
+                    rolled.Add(d.Get<string>("skMenuString2"));
+                    Forfeit(d);
+                }
+                Assert.Contains("Magnetar", rolled);
+                Assert.Equal(18, rolled.Count);                   // each roll its own battlefield
+            });
         }
     }
 }
