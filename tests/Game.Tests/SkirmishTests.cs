@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Microsoft.Xna.Framework.GamerServices;
 using The_Adhara_War;
 using Xunit;
 using static Game.Tests.GameDriver.Button;
@@ -15,6 +16,24 @@ namespace Game.Tests
             d.Tap(Down);
             d.Tap(A);
             Assert.Equal("SkirmishMenu", d.State);
+        }
+
+        /// <summary>Plays as the full game, which only a test can set (the trial locks the
+        /// battlefield), and goes back to the trial after.</summary>
+        internal static void PlayFullGame(Action<GameDriver> test)
+        {
+            Guide.IsTrialMode = false;
+            try { GameDriver.Play(test); }
+            finally { Guide.IsTrialMode = true; }
+        }
+
+        /// <summary>From the guard's slot: A on the battlefield until it reads name, then back.</summary>
+        internal static void Battlefield(GameDriver d, string name)
+        {
+            d.Tap(Right);
+            for (int i = 0; i < 20 && d.Get<string>("skMenuString2") != name; i++) d.Tap(A);
+            Assert.Equal(name, d.Get<string>("skMenuString2"));
+            d.Tap(Left);
         }
 
         /// <summary>Start on the pad, B to ask, A to forfeit.</summary>

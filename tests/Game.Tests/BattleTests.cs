@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Graphics;
+using The_Adhara_War;
+using Xunit;
+using static Game.Tests.GameDriver.Button;
+
+namespace Game.Tests
+{
+    public class BattleTests
+    {
+        /// <summary>Turns the guard towards the hegemony ship with the left stick.</summary>
+        private static void Aim(GameDriver d, Ship guard, Ship hegemony)
+        {
+            var to = hegemony.position - guard.position;
+            double off = Math.IEEERemainder(Math.Atan2(to.Y, to.X) - guard.rotation, 2 * Math.PI);
+            d.Stick((float)Math.Clamp(off * 4, -1, 1), 0);
+        }
+
+        private static bool AnyAlive(GameDriver d, string pool)
+        {
+            return d.Get<Projectile[]>(pool).Any(p => p.alive);
+        }
+
+        [Fact]
+        public void AHumanShipFightsTheAIUntilOneIsDestroyed()
+        {
+            SkirmishTests.PlayFullGame(d =>
+            {
+                SkirmishTests.Open(d);
+                SkirmishTests.Battlefield(d, "Open Space");                 // no hazard to hurt either ship
+                d.Tap(Down); d.Tap(Right); d.Tap(A);                        // the guard: Destroyer
+                d.Tap(Right); d.Tap(Right); d.Tap(Right); d.Tap(Down); d.Tap(Right); d.Tap(A);
+                Assert.Equal(6, d.Get<byte>("hegemonySelect"));             // the hegemony: Behemoth
+                d.Tap(Down); d.Tap(A); d.Tap(A);                            // Declare War, briefing
+                var guard = d.Get<Ship>("guardShip");
+                var hegemony = d.Get<Ship>("hegemonyShip");
+                d.Until(() => !d.Get<bool>("guardJumping"), 200, "the jump-in");
+
+                var start = guard.position;
+                d.Stick(0, 1); d.Frames(10);
+                Assert.True(guard.position.X > start.X + 10, "the stick moves the ship forward");
+                float heading = guard.rotation;
+                d.Stick(1, 0); d.Frames(5);
+                Assert.True(guard.rotation > heading, "the stick turns the ship");
+                d.Stick(0, 0);
+                d.Tap(LeftShoulder);
+                Assert.True(d.Get<bool>("damping"), "LB switches the Destroyer's damper on");
+
+                d.Trigger(true, 1); d.Hold(RightShoulder, true);
+                bool bolts = false, seekers = false;
+                d.Until(() =>
+                {
+                    Aim(d, guard, hegemony);
+                    bolts |= AnyAlive(d, "guardShipProjectiles1");
+                    seekers |= AnyAlive(d, "guardShipProjectiles2");
+                    return bolts && seekers && hegemony.hull < hegemony.maxHull;
+                }, 1500, "both weapons fired and a hit on the hegemony ship");
+                d.Until(() => { Aim(d, guard, hegemony); return guard.shield + guard.hull < guard.maxShield + guard.maxHull; },
+                    1500, "the AI hitting back");
+
+                hegemony.hull = 1;                                          // set to shorten the fight
+                d.Until(() => { Aim(d, guard, hegemony); return !hegemony.alive; }, 600, "the hegemony ship destroyed");
+                d.Trigger(true, 0); d.Hold(RightShoulder, false); d.Stick(0, 0);
+                d.Drawing = false;
+                d.Until(() => d.State == "SkirmishMenu", 400, "the end of the battle");
+                Assert.Equal(1, d.Get<byte>("sgVictory"));
+            });
+        }
+
+        [Fact]
+        public void OnlyTheHumansPadPausesAndResumesAndBBacksOutOfTheForfeit()
+        {
+            GameDriver.Play(d =>
+            {
+                SkirmishTests.Open(d);
+                d.Tap(Right); d.Tap(Down); d.Tap(A); d.Tap(A);              // Declare War, briefing
+                var hegemony = d.Get<Ship>("hegemonyShip");
+                d.Frames(120);
+                d.Tap(Start, 1);
+                Assert.False(d.Get<bool>("gamePaused"), "a pad with no side does not pause");
+                d.Tap(Start);
+                Assert.True(d.Get<bool>("gamePaused"));
+                Assert.Equal(0f, SoundEffect.MasterVolume);
+                var at = hegemony.position;
+                d.Frames(20);
+                Assert.Equal(at, hegemony.position);                        // the AI is frozen too
+                d.Tap(Start, 1);
+                Assert.True(d.Get<bool>("gamePaused"), "only the pausing pad resumes");
+
+                d.Tap(B);
+                Assert.True(d.Get<bool>("forfeitQ"));
+                d.Tap(B);
+                Assert.False(d.Get<bool>("forfeitQ"));
+                Assert.True(d.Get<bool>("gamePaused"));
+                d.Tap(Start);
+                Assert.False(d.Get<bool>("gamePaused"));
+                Assert.Equal(1f, SoundEffect.MasterVolume);
+                Assert.Equal("ShootingGallery", d.State);
+            }, padCount: 2);
+        }
+    }
+}
