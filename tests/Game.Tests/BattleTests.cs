@@ -25,6 +25,24 @@ namespace Game.Tests
             return d.Get<Projectile[]>(pool).Any(p => p.alive);
         }
 
+        /// <summary>On the battlefield named, Player 1 takes the hegemony, in one of the grid's top
+        /// row (ships 1 to 4), against an easy AI guard, and declares war through the briefing.</summary>
+        private static void FlyHegemony(GameDriver d, string battlefield, int ship)
+        {
+            SkirmishTests.Open(d);
+            SkirmishTests.Battlefield(d, battlefield);
+            d.Tap(A);                                   // the guard: AI (Easy)
+            d.Tap(Left); d.Tap(A); d.Tap(A);            // the hegemony: AI (Hard), then Player 1
+            Assert.Equal("Player 1", d.Get<string>("skMenuString3"));
+            d.Tap(Down);                                // the hegemony grid, top right
+            for (int i = ship; i < 4; i++) d.Tap(Left);
+            d.Tap(A);
+            Assert.Equal(ship, d.Get<byte>("hegemonySelect"));
+            d.Tap(Down); d.Tap(Down); d.Tap(A);         // Declare War
+            d.Tap(A);                                   // the briefing
+            Assert.Equal("ShootingGallery", d.State);
+        }
+
         [Fact]
         public void AHumanShipFightsTheAIUntilOneIsDestroyed()
         {
@@ -101,6 +119,32 @@ namespace Game.Tests
                 Assert.Equal(1f, SoundEffect.MasterVolume);
                 Assert.Equal("ShootingGallery", d.State);
             }, padCount: 2);
+        }
+
+        [Fact]
+        public void AsteroidRaidersJoinAndSearchForAShipThatJumpedOut()
+        {
+            SkirmishTests.PlayFullGame(d =>
+            {
+                d.Until(() => d.State == "TitleDetect", 5000, "TitleDetect");
+                d.Set("diceRoll", new SkirmishTests.CyclingDice());         // the raiders' timers roll short
+                FlyHegemony(d, "Asteroid Field", 4);                        // the Blade
+                Assert.Equal(1, d.Get<byte>("sgSpecial"));
+                var raiders = d.Get<Ship[]>("sgRaiders");
+                d.Until(() => raiders.Any(r => r.alive && r.jumping == 0), 900, "a raider coming in");
+
+                d.Trigger(false, 1);                                        // LT: the Blade jumps out
+                d.Until(() => d.Get<bool>("jumped"), 60, "the jump");
+                // A raider hunting the hegemony ship, which it has lost, reaches its search
+                // point (set by reflection): it must pick another.
+                var raider = raiders.First(r => r.alive && r.jumping == 0);
+                var guard = d.Get<Ship>("guardShip").position;
+                var point = new Vector2(guard.X < 1080 ? 1650.5f : 509.5f, guard.Y < 1080 ? 1650.5f : 509.5f);
+                raider.target = 1; raider.mode = 1; raider.AITimer3 = 100;
+                raider.position = point; raider.xPoint = point.X; raider.yPoint = point.Y;
+                d.Frames(1);
+                Assert.NotEqual(point, new Vector2(raider.xPoint, raider.yPoint));
+            });
         }
     }
 }
