@@ -153,7 +153,7 @@ namespace The_Adhara_War
                     spriteBatch.Draw(texHegemonySpecialB, hegemonyShip.position, new Rectangle(112 * hegemonyShip.shieldFrame, 0, 112, 112), new Color(hegemonyShip.statusColor, (byte)64), hegemonyShip.rotation, hegemonyShip.origin, 1f, SpriteEffects.None, hegemonyShip.depth - 0.001f);
                 if (hegemonyShip.ID == 1 && hegemonyShip.animationAlpha > 0)
                 {
-                    spriteBatch.Draw(texHegemonySpecialA, hegemonyShip.position, new Rectangle(texHegemonySpecialA.Width / 8, 0, texHegemonySpecialA.Width / 8, texHegemonySpecialA.Height), new Color(Color.White, hegemonyShip.animationAlpha), hegemonyShip.rotation, hegemonyShip.origin, 1f, SpriteEffects.None, hegemonyShip.depth - 0.001f);
+                    spriteBatch.Draw(texHegemonySpecialA, hegemonyShip.position, new Rectangle(texHegemonySpecialA.Width / 8 * hegemonyShip.animationFrame, 0, texHegemonySpecialA.Width / 8, texHegemonySpecialA.Height), new Color(Color.White, hegemonyShip.animationAlpha), hegemonyShip.rotation, hegemonyShip.origin, 1f, SpriteEffects.None, hegemonyShip.depth - 0.001f);
                 }
                 if (hegemonyShip.ID == 5 && !hegemonyJumping)
                 {

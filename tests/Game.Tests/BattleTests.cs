@@ -12,6 +12,38 @@ namespace Game.Tests
 {
     public class BattleTests
     {
+        /// <summary>On the game's thread: runs a set-up action, or renders the game's next frame
+        /// into a 1280x720 target of its own (the window may be smaller) and keeps its pixels.</summary>
+        private sealed class FrameGrab : DrawableGameComponent
+        {
+            private Action setUp;
+            private bool grab;
+            private RenderTarget2D target;
+            public readonly Color[] Pixels = new Color[1280 * 720];
+            public FrameGrab(Microsoft.Xna.Framework.Game game) : base(game) { }
+
+            public void Run(GameDriver d, Action action) { setUp = action; d.Frames(1); }
+
+            public void Take(GameDriver d) { grab = true; d.Frames(1); }
+
+            public override void Update(GameTime gameTime)
+            {
+                setUp?.Invoke();
+                setUp = null;
+                if (!grab) return;
+                target ??= new RenderTarget2D(GraphicsDevice, 1280, 720);
+                GraphicsDevice.SetRenderTarget(target);
+            }
+
+            public override void Draw(GameTime gameTime)
+            {
+                if (!grab) return;
+                grab = false;
+                GraphicsDevice.SetRenderTarget(null);
+                target.GetData(Pixels);
+            }
+        }
+
         /// <summary>Turns the guard towards the hegemony ship with the left stick.</summary>
         private static void Aim(GameDriver d, Ship guard, Ship hegemony)
         {
@@ -144,6 +176,41 @@ namespace Game.Tests
                 raider.position = point; raider.xPoint = point.X; raider.yPoint = point.Y;
                 d.Frames(1);
                 Assert.NotEqual(point, new Vector2(raider.xPoint, raider.yPoint));
+            });
+        }
+
+        [Fact]
+        public void TheBerserkersOverloadRunsThroughItsFrames()
+        {
+            SkirmishTests.PlayFullGame(d =>
+            {
+                FlyHegemony(d, "Open Space", 1);                            // the Berserker
+                var grab = new FrameGrab(d.God);
+                d.God.Components.Add(grab);
+                // The overload art is a plain placeholder; a strip of 8 coloured frames, set by
+                // reflection, shows which frame is drawn.
+                var palette = new[] { Color.Red, Color.Lime, Color.Blue, Color.Yellow, Color.Cyan, Color.Orange, Color.Purple, Color.Pink };
+                var sprite = d.Get<Ship>("hegemonyShip").sprite;
+                grab.Run(d, () =>
+                {
+                    var strip = new Texture2D(d.God.GraphicsDevice, sprite.Width * 8, sprite.Height);
+                    strip.SetData(Enumerable.Range(0, strip.Width * strip.Height)
+                        .Select(i => palette[i % strip.Width / sprite.Width]).ToArray());
+                    d.Set("texHegemonySpecialA", strip);
+                });
+
+                d.Until(() => !d.Get<bool>("hegemonyJumping"), 200, "the jump-in");
+                d.Tap(RightShoulder);
+                Assert.True(d.Get<bool>("overloading"));
+                d.Until(() => d.Get<bool>("overloaded"), 300, "the overload");
+                var shown = new HashSet<Color>();
+                for (int i = 0; i < 24; i++)
+                {
+                    grab.Take(d);
+                    var counts = palette.Select(c => grab.Pixels.Count(p => p == c)).ToList();
+                    if (counts.Max() > 0) shown.Add(palette[counts.IndexOf(counts.Max())]);
+                }
+                Assert.True(shown.Count >= 4, "frames drawn: " + string.Join(", ", shown));
             });
         }
     }
