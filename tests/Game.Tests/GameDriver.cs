@@ -145,13 +145,6 @@ namespace Game.Tests
             SDL_JoystickSetVirtualAxis(pads[pad], 1, (short)(-y * 32767));
         }
 
-        /// <summary>Right stick, as Stick.</summary>
-        public void RightStick(float x, float y, int pad = 0)
-        {
-            SDL_JoystickSetVirtualAxis(pads[pad], 2, (short)(x * 32767));
-            SDL_JoystickSetVirtualAxis(pads[pad], 3, (short)(-y * 32767));
-        }
-
         /// <summary>A trigger, 0..1; SDL reads the axis minimum as a released trigger.</summary>
         public void Trigger(bool right, float value, int pad = 0)
         {
