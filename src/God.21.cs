@@ -158,8 +158,8 @@ namespace The_Adhara_War
                     case "The Stand": guard = new byte[] { 7, 2, 3 }; hegemony = new byte[] { 14, 9 }; break;
                     default: guard = new byte[] { 1, 2, 3 }; hegemony = new byte[] { 8, 9, 10 }; break;
                 }
-                for (int i = 0; i < guard.Length; i++) PutShip((2 + i) * wrColumns + guardColumn + i % 2, guard[i]);
-                for (int i = 0; i < hegemony.Length; i++) PutShip((2 + i) * wrColumns + hegemonyColumn - i % 2, hegemony[i]);
+                for (int i = 0; i < guard.Length; i++) PutShip((2 + i) * wrColumns + guardColumn - i % 2, guard[i]);
+                for (int i = 0; i < hegemony.Length; i++) PutShip((2 + i) * wrColumns + hegemonyColumn + i % 2, hegemony[i]);
             }
             // Each side's cursor starts on its home.
             wrSectorGuard = (byte)adhara;
@@ -314,7 +314,13 @@ namespace The_Adhara_War
             guardStrength = hegemonyStrength = 0;
             foreach (Sector sector in sectors)
             {
+                // A ship takes the sector it stands in, and with it any platform of the other side.
                 if (sector.ship != 0) sector.side = sector.ownership = ShipSide(sector.ship);
+                if (sector.platform >= 1 && sector.platform <= 6 && sector.ship != 0 && PlatformSide(sector) != sector.side)
+                {
+                    sector.platform = (byte)(sector.side == 1 ? sector.platform - 3 : sector.platform + 3);
+                    SetPlatformArt(sector);
+                }
                 else if (sector.platform != 0) sector.side = PlatformSide(sector);
                 else sector.side = sector.ownership;
                 if (ShipSide(sector.ship) == 1) { guardShips++; guardStrength += sector.ship; }

@@ -168,18 +168,19 @@ namespace The_Adhara_War
 
         private bool AISees(byte side, Sector sector) { return side == 1 ? sector.guardVisible : sector.hegemonyVisible; }
 
-        // Where a ship heads: the nearest sector it knows the enemy holds, else the enemy's edge
-        // of the map in its own row.
+        // Where a ship heads: the nearest sector it knows the enemy holds, else the nearest it
+        // has not explored, else the enemy's edge of the map in its own row.
         private int AIGoal(byte side, int from)
         {
-            int goal = from / wrColumns * wrColumns + (side == 1 ? wrColumns - 1 : 0), best = int.MaxValue;
+            int goal = from / wrColumns * wrColumns + (side == 1 ? wrColumns - 1 : 0), best = int.MaxValue, unexplored = -1;
             for (int j = 0; j < sectors.Length; j++)
             {
                 Sector sector = sectors[j];
                 bool enemy = AISees(side, sector) && ShipSide(sector.ship) == 3 - side || AIKnows(side, sector) && sector.ownership == 3 - side;
                 if (enemy && Distance(from, j) < best) { best = Distance(from, j); goal = j; }
+                if (!AIKnows(side, sector) && (unexplored < 0 || Distance(from, j) < Distance(from, unexplored))) unexplored = j;
             }
-            return goal;
+            return best == int.MaxValue && unexplored >= 0 ? unexplored : goal;
         }
 
         // What a jump from one sector to another is worth: an attack it likes the odds of, an

@@ -12,7 +12,7 @@ namespace The_Adhara_War
         // and waits for A; a step without one waits for the player to do what the message before
         // it asked, and refuses any other command:
         //  2 move the cursor, 5 select a ship, 7 jump into an empty sector, 9 build a platform,
-        //  11 end the turn, 14 build a ship at a shipyard, 17 jump into an enemy ship (a battle
+        //  11 end the turn, 14 build a ship at a shipyard (moving a docked ship away first), 17 jump into an enemy ship (a battle
         //  whose result leads to 18, 19 or 20), 22 look at a sector's card with Y.
         // After the last message the credits roll and the tutorial ends at the title.
         private static readonly CommandState[][] tutorialCommands =
@@ -21,7 +21,7 @@ namespace The_Adhara_War
             new[] { CommandState.Root, CommandState.Ship, CommandState.Jumping }, null,
             new[] { CommandState.Root, CommandState.BuildPlatform }, null,
             new[] { CommandState.Root, CommandState.End, CommandState.Reinforcement }, null, null,
-            new[] { CommandState.Root, CommandState.Platform, CommandState.BuildShip }, null, null,
+            new[] { CommandState.Root, CommandState.Platform, CommandState.BuildShip, CommandState.Ship, CommandState.Jumping }, null, null,
             new[] { CommandState.Root, CommandState.Ship, CommandState.Jumping }, null, null, null, null,
             new[] { CommandState.Root }, null
         };

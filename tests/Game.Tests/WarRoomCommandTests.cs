@@ -19,11 +19,11 @@ namespace Game.Tests
     {
         private const int Adhara = 37, Intercepter = 26, Corvette = 50;
 
-        private static object Sector(GameDriver d, int index) { return ((Array)d.Get<object>("sectors")).GetValue(index); }
+        internal static object Sector(GameDriver d, int index) { return ((Array)d.Get<object>("sectors")).GetValue(index); }
 
-        private static T At<T>(GameDriver d, int index, string field) { return WarRoomTests.Field<T>(Sector(d, index), field); }
+        internal static T At<T>(GameDriver d, int index, string field) { return WarRoomTests.Field<T>(Sector(d, index), field); }
 
-        private static void SetAt(GameDriver d, int index, string field, object value)
+        internal static void SetAt(GameDriver d, int index, string field, object value)
         {
             FieldInfo info = Sector(d, index).GetType().GetField(field);
             info.SetValue(Sector(d, index), Convert.ChangeType(value, info.FieldType));
@@ -36,7 +36,7 @@ namespace Game.Tests
         }
 
         // New Game, Declare War, through the quick guide to the Guard's first turn.
-        private static void OpenMap(GameDriver d)
+        internal static void OpenMap(GameDriver d)
         {
             WarRoomTests.DeclareWar(d);
             d.Tap(Button.A); d.Tap(Button.A); d.Tap(Button.A);
@@ -47,7 +47,7 @@ namespace Game.Tests
         }
 
         // Steps a map cursor (wrSectorGuard or wrSectorJump) with the D-pad to a sector.
-        private static void Steer(GameDriver d, string cursor, int target)
+        internal static void Steer(GameDriver d, string cursor, int target)
         {
             for (int i = 0; i < 24; i++)
             {
@@ -58,13 +58,13 @@ namespace Game.Tests
             Assert.Fail(cursor + " did not reach " + target);
         }
 
-        private static void WaitForJumps(GameDriver d)
+        internal static void WaitForJumps(GameDriver d)
         {
             d.Until(() => { for (int i = 0; i < 96; i++) if (At<byte>(d, i, "shipJumping") != 0) return false; return true; }, 200, "the jump's end");
         }
 
         // From Root on the ship's sector: A (Ship), A (Jumping), the jump cursor to the target, A.
-        private static void JumpTo(GameDriver d, int target)
+        internal static void JumpTo(GameDriver d, int target)
         {
             d.Tap(Button.A);
             Assert.Equal("Ship", d.Command);
@@ -75,7 +75,7 @@ namespace Game.Tests
         }
 
         // The first battle of a profile shows the battle's quick guide; A closes it.
-        private static void WaitForBattle(GameDriver d)
+        internal static void WaitForBattle(GameDriver d)
         {
             d.Until(() => d.State == "ShootingGallery" || d.State == "QuickSGData", 200, "the battle");
             if (d.State == "QuickSGData") d.Tap(Button.A);

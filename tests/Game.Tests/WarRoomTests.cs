@@ -42,7 +42,6 @@ namespace Game.Tests
                 Assert.Equal(new byte[] { 8, 9, 10 }, sectors.Select(s => Field<byte>(s, "ship")).Where(s => s > 7).OrderBy(s => s));
                 Assert.Equal(6, d.Get<int>("guardStrength"));
                 Assert.Equal(6, d.Get<int>("hegemonyStrength"));
-                if (Environment.GetEnvironmentVariable("SHOT") != null) System.Threading.Thread.Sleep(8000);
                 byte start = d.Get<byte>("wrSectorGuard");
                 d.Tap(Button.Right);
                 Assert.Equal(start + 1, d.Get<byte>("wrSectorGuard"));
@@ -52,6 +51,15 @@ namespace Game.Tests
                 // The Hegemony AI takes its turn and hands it back.
                 d.Until(() => d.Get<byte>("wrTurn") == 0 && d.Command == "Root", 3000, "the Guard's second turn");
                 Assert.Equal(2, d.Get<int>("wrTurnNumber"));
+                // Start pauses; B retires to the New Game menu, and a second campaign skips the guide.
+                d.Tap(Button.Start);
+                Assert.True(d.Get<bool>("gamePaused"));
+                d.Tap(Button.B);
+                Assert.Equal("NewGameMenu", d.State);
+                Assert.False(d.Get<bool>("gamePaused"));
+                d.Tap(Button.A);
+                Assert.Equal("WarRoom", d.State);
+                Assert.Equal(1, d.Get<int>("wrTurnNumber"));
             });
         }
     
@@ -69,7 +77,7 @@ namespace Game.Tests
                 d.Tap(Button.A);
                 d.Tap(Button.A); d.Tap(Button.A); d.Tap(Button.A);
                 Assert.Equal("WarRoom", d.State);
-                int start = d.Frame;
+                d.Drawing = false;
                 // Battles between two AIs can run long; each is cut short by leaving both ships
                 // one hull point, so that the battle's own damage path decides it.
                 for (int k = 0; k < 400 && d.Command != "Victory"; k++)
@@ -82,8 +90,6 @@ namespace Game.Tests
                         ship.GetType().GetField("shield").SetValue(ship, 0);
                     }
                 }
-                Console.WriteLine($"DBG {d.Frame} turn {d.Get<int>("wrTurnNumber")} {d.State} {d.Command} G{d.Get<int>("guardStrength")}/{d.Get<byte>("guardPlatforms")} H{d.Get<int>("hegemonyStrength")}/{d.Get<byte>("hegemonyPlatforms")} res {d.Get<int>("guardResources")}/{d.Get<int>("hegemonyResources")}");
-                Console.WriteLine("campaign frames: " + (d.Frame - start) + ", turns: " + d.Get<int>("wrTurnNumber"));
                 Assert.True(d.Get<bool>("guardVictory") || d.Get<bool>("hegemonyVictory"));
                 Assert.False(d.Get<bool>("defeat"));
             });
