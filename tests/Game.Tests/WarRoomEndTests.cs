@@ -132,5 +132,29 @@ namespace Game.Tests
                 Assert.False(d.Get<bool>("tutorial"));
             });
         }
+
+        [Fact]
+        public void ABattleEndedByABustLeavesTheSectorToNobodyAfterTheExplosionAndTheFlash()
+        {
+            GameDriver.Play(d =>
+            {
+                OpenMap(d);
+                // By reflection: a Berserker next to the Intercepter; in the battle the ship
+                // busts the sector (as the ISBT's sector buster leaves it: busted, white flash).
+                d.Call("PutShip", 27, (byte)8);
+                Steer(d, "wrSectorGuard", 26);
+                JumpTo(d, 27);
+                WaitForBattle(d);
+                d.Set("busted", true);
+                d.Set("whitewashAlpha", (byte)255);
+                Sink(d, "hegemonyShip");
+                Assert.Equal("SGDetonation", d.Command);
+                d.Until(() => d.Command == "Root", 300, "the turn going on");
+                Assert.Equal(0, d.Get<byte>("whitewashAlpha"));
+                Assert.Equal(new byte[] { 0, 0, 0 }, new[] { At<byte>(d, 27, "ship"), At<byte>(d, 27, "ownership"), At<byte>(d, 26, "ship") });
+                Assert.Equal(5, d.Get<int>("guardStrength"));
+                Assert.Equal(6, d.Get<int>("hegemonyStrength"));
+            });
+        }
     }
 }
