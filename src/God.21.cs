@@ -1,9 +1,6 @@
 using System;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
 namespace The_Adhara_War
@@ -298,9 +295,11 @@ namespace The_Adhara_War
             return Math.Max(Math.Abs(a % wrColumns - b % wrColumns), Math.Abs(a / wrColumns - b / wrColumns));
         }
 
-        private static bool Human(byte side, byte player1, byte player2) { return player1 == side || player2 == side; }
+        private bool HumanSide(int side) { return player1Side == side || player2Side == side; }
 
-        private bool HumanSide(int side) { return Human((byte)side, player1Side, player2Side); }
+        // The side whose view the map shows: the side in turn when it is human; in an AI turn,
+        // the human side's; with no human, 0 for everything.
+        private int MapViewer() { return HumanSide(wrTurn + 1) ? wrTurn + 1 : HumanSide(1) ? 1 : HumanSide(2) ? 2 : 0; }
 
         /// <summary>
         /// Brings the counters, strengths, support, sight and the clear flags in line with the
@@ -366,9 +365,7 @@ namespace The_Adhara_War
                 sector.hegemonyExplored |= sector.hegemonyVisible;
                 sector.AIGuardExplored = sector.guardExplored;
                 sector.AIHegemonyExplored = sector.hegemonyExplored;
-                // The map shows what the side in turn sees when it is human; in an AI turn, the
-                // human side's view; with no human, everything.
-                int viewer = HumanSide(wrTurn + 1) ? wrTurn + 1 : HumanSide(1) ? 1 : HumanSide(2) ? 2 : 0;
+                int viewer = MapViewer();
                 sector.visible = viewer == 0 || (viewer == 1 ? sector.guardVisible : sector.hegemonyVisible);
             }
             guardClear = guardShips == 0 && guardPlatforms == 0;

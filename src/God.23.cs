@@ -26,7 +26,7 @@ namespace The_Adhara_War
         {
             Color hud = new Color(255, 255, 255, (int)menuTrans);
             spriteBatch.Draw(texMapGrid, new Rectangle(wrMapX, wrMapY, wrColumns * wrCell, wrRows * wrCell), hud);
-            int viewer = HumanSide(wrTurn + 1) ? wrTurn + 1 : HumanSide(1) ? 1 : HumanSide(2) ? 2 : 0;
+            int viewer = MapViewer();
             foreach (Sector sector in sectors)
             {
                 Rectangle cell = new Rectangle(sector.sectorX, sector.sectorY, wrCell, wrCell);
