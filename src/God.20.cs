@@ -88,7 +88,7 @@ namespace The_Adhara_War
             }
         }
 
-        // Lights entry lit in white and paints entries 1 to 6 in displayColor1.
+        // Paints menu entry lit white and the other entries, 1 to 6, in displayColor1.
         private void SetMenuColors(int lit)
         {
             text1Color = lit == 1 ? Color.White : displayColor1;
