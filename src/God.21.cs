@@ -58,17 +58,12 @@ namespace The_Adhara_War
                 sector.phenomSprite = PhenomenonArt(sector.phenomenon);
                 placed++;
             }
-            foreach (Sector sector in sectors)
-            {
-                guardStrength += ShipSide(sector.ship) == 1 ? sector.ship : 0;
-                hegemonyStrength += ShipSide(sector.ship) == 2 ? sector.ship - 7 : 0;
-            }
-            guardStrengthMeter = guardStrength;
-            hegemonyStrengthMeter = hegemonyStrength;
             wrTurn = 0;
             wrTurnNumber = 1;
             commandState = CommandState.Reinforcement;
             RefreshMap();
+            guardStrengthMeter = guardStrength;
+            hegemonyStrengthMeter = hegemonyStrength;
             if (firstNewGame && !tutorial)
             {
                 sfxWindowOpen.Play(0.1f, 0.0f, 0.0f);
@@ -340,6 +335,7 @@ namespace The_Adhara_War
                     if (sector.platform == 6) hegemonyRefineries++;
                 }
             }
+            int viewer = MapViewer();
             for (int i = 0; i < sectors.Length; i++)
             {
                 Sector sector = sectors[i];
@@ -365,7 +361,6 @@ namespace The_Adhara_War
                 sector.hegemonyExplored |= sector.hegemonyVisible;
                 sector.AIGuardExplored = sector.guardExplored;
                 sector.AIHegemonyExplored = sector.hegemonyExplored;
-                int viewer = MapViewer();
                 sector.visible = viewer == 0 || (viewer == 1 ? sector.guardVisible : sector.hegemonyVisible);
             }
             guardClear = guardShips == 0 && guardPlatforms == 0;

@@ -343,7 +343,6 @@ namespace The_Adhara_War
             Sector guard = wrTurn == 0 ? origin : target, hegemony = wrTurn == 0 ? target : origin;
             prevScreen = "War Room";
             wrSectorJump = to;
-            if (wrTurn == 0) wrSectorGuard = (byte)from; else wrSectorHegemony = (byte)from;
             guardID = guard.ship;
             hegemonyID = (byte)(hegemony.ship - 7);
             guardHull = guard.shipHull;
@@ -490,13 +489,19 @@ namespace The_Adhara_War
         #endregion
 
         #region Leaving the campaign
-        // The forfeit path's reset, then the New Game menu, or the title after the tutorial.
-        private void LeaveCampaign()
+        // The forfeit path's reset of the campaign, back to the menus' backdrop.
+        private void EndCampaign()
         {
             ResetCampaign();
             commandState = CommandState.None;
             guardSelect = hegemonySelect = 8;
             texMenuBackdrop = Content.Load<Texture2D>("GFX\\System\\Backdrops\\Default Backdrop");
+        }
+
+        // Retiring: the campaign's reset, then the New Game menu, or the title in the tutorial.
+        private void LeaveCampaign()
+        {
+            EndCampaign();
             MediaPlayer.Play(bgmTheme);
             MediaPlayer.Volume = bgmVolume;
             string theme = opMenuString1 == "Guard" ? "1" : "2";
@@ -530,13 +535,12 @@ namespace The_Adhara_War
         // tutorial.
         private void RollCredits()
         {
-            bool wasTutorial = tutorial;
-            LeaveCampaign();
-            tutorial = wasTutorial;
+            EndCampaign();
             texMenu = Content.Load<Texture2D>("GFX\\System\\Menus\\New Game Menu " + (opMenuString1 == "Guard" ? "1" : "2"));
             menuSelect = 1;
             SetMenuColors(1);
             MediaPlayer.Play(bgmCredits);
+            MediaPlayer.Volume = bgmVolume;
             creditTracker = 0;
             texCredit = Content.Load<Texture2D>("GFX\\Credits\\CB Credit");
             alphaTracker = 0;
