@@ -47,7 +47,8 @@ namespace The_Adhara_War
                 return;
             }
             if (tutorial && UpdateTutorial()) return;
-            if (!HumanSide(wrTurn + 1))
+            if (!HumanSide(1) && !HumanSide(2) && !gamePaused && PausePress(Buttons.Start)) { gamePaused = true; sfxWindowOpen.Play(0.1f, 0, 0); return; }
+            if (!HumanSide(wrTurn + 1) && !gamePaused)
             {
                 // In the tutorial the Hegemony only passes its turns.
                 if (tutorial) EndTurn(); else UpdateAITurn();
@@ -55,8 +56,8 @@ namespace The_Adhara_War
             }
             if (gamePaused)
             {
-                if (SidePress(Buttons.A)) { gamePaused = false; sfxWindowClose.Play(0.1f, 0, 0); }
-                else if (SidePress(Buttons.B)) LeaveCampaign();
+                if (PausePress(Buttons.A)) { gamePaused = false; sfxWindowClose.Play(0.1f, 0, 0); }
+                else if (PausePress(Buttons.B)) LeaveCampaign();
                 return;
             }
             if (infoState != InfoState.None)
@@ -227,6 +228,14 @@ namespace The_Adhara_War
             }
         }
 
+        // With no human side, as in the battle, player one's pad pauses, resumes and retires.
+        private bool PausePress(Buttons button)
+        {
+            if (HumanSide(1) || HumanSide(2)) return SidePress(button);
+            bool released = button == Buttons.A ? buttonReleasedP1A : button == Buttons.B ? buttonReleasedP1B : buttonReleasedP1Start;
+            return GamePad.GetState(playerOne).IsButtonDown(button) && released;
+        }
+
         // The step the side in turn asks for: a fresh D-pad press, or the stick every 15 frames.
         private Point SideDirection()
         {
@@ -254,6 +263,8 @@ namespace The_Adhara_War
         {
             // The card of what stands in the sector: its ship, else its platform, else its
             // phenomenon.
+            // A sector the viewing side has not explored shows nothing, as on the map.
+            if (!Explored(sector)) return;
             string name = sector.ship != 0 && sector.visible ? ShipName(sector.ship) : sector.platform != 0 ? PlatformName(sector.platform) : PhenomenonName(sector.phenomenon);
             infoState = (InfoState)Enum.Parse(typeof(InfoState), name);
             sfxWindowOpen.Play(0.1f, 0, 0);

@@ -26,12 +26,11 @@ namespace The_Adhara_War
         {
             Color hud = new Color(255, 255, 255, (int)menuTrans);
             spriteBatch.Draw(texMapGrid, new Rectangle(wrMapX, wrMapY, wrColumns * wrCell, wrRows * wrCell), hud);
-            int viewer = MapViewer();
             foreach (Sector sector in sectors)
             {
                 Rectangle cell = new Rectangle(sector.sectorX, sector.sectorY, wrCell, wrCell);
                 Vector2 centre = new Vector2(sector.sectorX + wrCell / 2, sector.sectorY + wrCell / 2);
-                bool explored = viewer == 0 || (viewer == 1 ? sector.guardExplored : sector.hegemonyExplored);
+                bool explored = Explored(sector);
                 if (explored)
                 {
                     if (sector.ownership != 0) spriteBatch.Draw(texScaler, cell, SideColor(sector.ownership, 48));
@@ -50,14 +49,16 @@ namespace The_Adhara_War
                 }
                 if (!sector.visible) spriteBatch.Draw(texSectorMask, cell, new Color(255, 255, 255, explored ? 128 : 255));
             }
-            // The cursor of the side in turn, and the jump cursor while a jump is aimed.
+            // The cursor of the side in turn, and the jump cursor while a jump is aimed; an AI's
+            // cursors and last move only where the human side can see.
+            bool shown = HumanSide(wrTurn + 1);
             int cursor = wrTurn == 0 ? wrSectorGuard : wrSectorHegemony;
             wrCursorXGuard = sectors[wrSectorGuard].sectorX - 1;
             wrCursorYGuard = sectors[wrSectorGuard].sectorY - 1;
             wrCursorXHegemony = sectors[wrSectorHegemony].sectorX - 1;
             wrCursorYHegemony = sectors[wrSectorHegemony].sectorY - 1;
-            spriteBatch.Draw(texCursorB, wrTurn == 0 ? new Vector2(wrCursorXGuard, wrCursorYGuard) : new Vector2(wrCursorXHegemony, wrCursorYHegemony), SideColor(wrTurn + 1, 255));
-            if (commandState == CommandState.Jumping || commandState == CommandState.AIDelay60J)
+            if (shown || sectors[cursor].visible) spriteBatch.Draw(texCursorB, wrTurn == 0 ? new Vector2(wrCursorXGuard, wrCursorYGuard) : new Vector2(wrCursorXHegemony, wrCursorYHegemony), SideColor(wrTurn + 1, 255));
+            if ((commandState == CommandState.Jumping || commandState == CommandState.AIDelay60J) && (shown || sectors[wrSectorJump].visible))
             {
                 wrCursorXJump = sectors[wrSectorJump].sectorX - 1;
                 wrCursorYJump = sectors[wrSectorJump].sectorY - 1;
@@ -66,7 +67,7 @@ namespace The_Adhara_War
             DrawSidePanel(1, 24, hud);
             DrawSidePanel(2, 1048, hud);
             spriteBatch.DrawString(fontPescadero, "Turn " + wrTurnNumber + ": " + (wrTurn == 0 ? "Guard" : "Hegemony"), new Vector2(wrMapX, 28), displayColor2);
-            if (shipMoved != 0) spriteBatch.DrawString(fontPescadero, ShipName(shipMoved) + " " + (char)('A' + shipMovedX) + (shipMovedY + 1), new Vector2(wrMapX + 420, 28), displayColor1);
+            if (shipMoved != 0 && sectors[shipMovedY * wrColumns + shipMovedX].visible) spriteBatch.DrawString(fontPescadero, ShipName(shipMoved) + " " + (char)('A' + shipMovedX) + (shipMovedY + 1), new Vector2(wrMapX + 420, 28), displayColor1);
             DrawCommandPanel(sectors[cursor]);
             if (whitewashAlpha > 0) spriteBatch.Draw(texWhitewashFade, new Vector2(0, -24), new Color(255, 255, 255, (int)whitewashAlpha));
             if (tutorial) DrawTutorial();
@@ -116,8 +117,8 @@ namespace The_Adhara_War
                 spriteBatch.DrawString(fontPescadero, "Turns: " + wrTurnNumber, new Vector2(360, 540), displayColor1);
                 prompts.Add(texAContinue);
             }
-            else if (!human || JumpInProgress() || commandState == CommandState.SGDetonation || commandState == CommandState.Detonating) { }
             else if (gamePaused) { message = "PAUSED"; prompts.Add(texAContinue); prompts.Add(texBRetire); }
+            else if (!human || JumpInProgress() || commandState == CommandState.SGDetonation || commandState == CommandState.Detonating) { }
             else if (infoState != InfoState.None)
             {
                 message = infoState.ToString();
@@ -128,13 +129,14 @@ namespace The_Adhara_War
                 case CommandState.Root:
                     if (ShipSide(here.ship) == side) prompts.Add(texAShip);
                     if (here.ownership == side) prompts.Add(texXPlatform);
-                    prompts.Add(texBEnd);
+                    prompts.Add(TutorialAllows(CommandState.End) ? texBEnd : texBEndDisabled);
                     break;
                 case CommandState.End: message = "End the turn?"; prompts.Add(texAConfirm); prompts.Add(texBCancel); break;
                 case CommandState.Ship:
                     if (here.shipMoves > 0) prompts.Add(texAJump);
-                    prompts.Add(texXScrap);
-                    prompts.Add(here.ship == 7 ? texYDetonate : CanRepair(wrTurn == 0 ? wrSectorGuard : wrSectorHegemony) ? texARepair : texARepairDisabled);
+                    prompts.Add(TutorialAllows(CommandState.ScrapShip) ? texXScrap : texXScrapDisabled);
+                    // Y's repair has no icon of its own: only the ISBT's detonation is shown.
+                    if (here.ship == 7) prompts.Add(texYDetonate);
                     prompts.Add(texBCancel);
                     break;
                 case CommandState.Jumping: prompts.Add(texAJump); prompts.Add(texBCancel); break;
@@ -146,7 +148,7 @@ namespace The_Adhara_War
                 case CommandState.ScrapShip: message = "Scrap this ship?"; prompts.Add(texAConfirm); prompts.Add(texBCancel); break;
                 case CommandState.ScrapPlatform: message = "Scrap this platform?"; prompts.Add(texAConfirm); prompts.Add(texBCancel); break;
                 case CommandState.Detonation: message = "Detonate the ISBT?"; prompts.Add(texAConfirm); prompts.Add(texBCancel); break;
-                case CommandState.Platform: prompts.Add(ShipyardReady(here) && here.ship == 0 ? texABuild : texABuildDisabled); prompts.Add(texXScrap); prompts.Add(texBCancel); break;
+                case CommandState.Platform: prompts.Add(ShipyardReady(here) && here.ship == 0 ? texABuild : texABuildDisabled); prompts.Add(TutorialAllows(CommandState.ScrapPlatform) ? texXScrap : texXScrapDisabled); prompts.Add(texBCancel); break;
                 case CommandState.BuildPlatform:
                     for (int i = 0; i < 3; i++) DrawBuildCard(PlatformCard(i + (side == 1 ? 1 : 4)), 538 + i * 102, wrPlatformPrice, BuildCursor() == 538 + i * 102);
                     prompts.Add(Resources(side) >= wrPlatformPrice ? texABuild : texABuildDisabled);

@@ -74,7 +74,7 @@ namespace The_Adhara_War
             bool jumpBefore = JumpInProgress();
             if (commandState == CommandState.Jumping && SidePress(Buttons.A) && (sectors[wrSectorJump].ship != 0) != (tutorialMarker == 17)) return true;
             UpdateCommand();
-            if (Array.IndexOf(tutorialCommands[tutorialMarker], commandState) < 0 || infoState != InfoState.None && tutorialMarker != 22)
+            if (!TutorialAllows(commandState) || infoState != InfoState.None && tutorialMarker != 22)
             {
                 commandState = before;
                 infoState = InfoState.None;
@@ -110,10 +110,17 @@ namespace The_Adhara_War
             }
         }
 
+        // Whether the tutorial's step lets a command through; outside the tutorial all pass.
+        private bool TutorialAllows(CommandState command)
+        {
+            return !tutorial || tutorialCommands[tutorialMarker] != null && Array.IndexOf(tutorialCommands[tutorialMarker], command) >= 0;
+        }
+
+        // A card opened at step 22 stays readable: the next message waits until it is closed.
         private void DrawTutorial()
         {
             Texture2D message = TutorialMessage();
-            if (message == null || wrTurn != 0) return;
+            if (message == null || wrTurn != 0 || infoState != InfoState.None) return;
             spriteBatch.Draw(texMessageBox, new Vector2(320, 180), Color.White);
             spriteBatch.Draw(message, new Vector2(640, 360), null, Color.White, 0f, new Vector2(message.Width / 2, message.Height / 2), 1f, SpriteEffects.None, 0f);
             spriteBatch.Draw(texAContinue, new Vector2(591, 515), Color.White);

@@ -486,6 +486,10 @@ namespace Game.Tests
                 d.Tap(Button.X);
                 Assert.Equal("Root", d.Command);
                 Assert.Equal(100, d.Get<int>("guardResources"));
+                // Y on the Hegemony's shipyard, which the Guard has not explored: no card.
+                Steer(d, "wrSectorGuard", 46);
+                d.Tap(Button.Y);
+                Assert.Equal("None", d.Get<object>("infoState").ToString());
             });
         }
     }

@@ -77,6 +77,20 @@ namespace Game.Tests
                 d.Tap(Button.A);
                 d.Tap(Button.A); d.Tap(Button.A); d.Tap(Button.A);
                 Assert.Equal("WarRoom", d.State);
+                // Player one's pad pauses the AIs' campaign, A resumes it and B retires from it.
+                d.Frames(5);
+                d.Tap(Button.Start);
+                string command = d.Command;
+                d.Frames(300);
+                Assert.True(d.Get<bool>("gamePaused"));
+                Assert.Equal(command, d.Command);
+                d.Tap(Button.A);
+                Assert.False(d.Get<bool>("gamePaused"));
+                d.Tap(Button.Start);
+                d.Tap(Button.B);
+                Assert.Equal("NewGameMenu", d.State);
+                d.Tap(Button.A);
+                Assert.Equal("WarRoom", d.State);
                 d.Drawing = false;
                 // Battles between two AIs can run long; each is cut short by leaving both ships
                 // one hull point, so that the battle's own damage path decides it.
