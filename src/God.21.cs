@@ -296,8 +296,8 @@ namespace The_Adhara_War
         // the human side's; with no human, 0 for everything.
         private int MapViewer() { return HumanSide(wrTurn + 1) ? wrTurn + 1 : HumanSide(1) ? 1 : HumanSide(2) ? 2 : 0; }
 
-        // Whether the side whose view the map shows has explored the sector.
-        private bool Explored(Sector sector) { int viewer = MapViewer(); return viewer == 0 || (viewer == 1 ? sector.guardExplored : sector.hegemonyExplored); }
+        // Whether the viewer (as MapViewer gives it) has explored the sector.
+        private static bool Explored(Sector sector, int viewer) { return viewer == 0 || (viewer == 1 ? sector.guardExplored : sector.hegemonyExplored); }
 
         /// <summary>
         /// Brings the counters, strengths, support, sight and the clear flags in line with the

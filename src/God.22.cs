@@ -264,7 +264,7 @@ namespace The_Adhara_War
             // The card of what stands in the sector: its ship, else its platform, else its
             // phenomenon.
             // A sector the viewing side has not explored shows nothing, as on the map.
-            if (!Explored(sector)) return;
+            if (!Explored(sector, MapViewer())) return;
             string name = sector.ship != 0 && sector.visible ? ShipName(sector.ship) : sector.platform != 0 ? PlatformName(sector.platform) : PhenomenonName(sector.phenomenon);
             infoState = (InfoState)Enum.Parse(typeof(InfoState), name);
             sfxWindowOpen.Play(0.1f, 0, 0);

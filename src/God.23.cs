@@ -26,11 +26,12 @@ namespace The_Adhara_War
         {
             Color hud = new Color(255, 255, 255, (int)menuTrans);
             spriteBatch.Draw(texMapGrid, new Rectangle(wrMapX, wrMapY, wrColumns * wrCell, wrRows * wrCell), hud);
+            int viewer = MapViewer();
             foreach (Sector sector in sectors)
             {
                 Rectangle cell = new Rectangle(sector.sectorX, sector.sectorY, wrCell, wrCell);
                 Vector2 centre = new Vector2(sector.sectorX + wrCell / 2, sector.sectorY + wrCell / 2);
-                bool explored = Explored(sector);
+                bool explored = Explored(sector, viewer);
                 if (explored)
                 {
                     if (sector.ownership != 0) spriteBatch.Draw(texScaler, cell, SideColor(sector.ownership, 48));
