@@ -1000,7 +1000,7 @@ namespace The_Adhara_War
                     spriteBatch.DrawString(fontPescadero, "A Usurper energy weapon employed by most Guard ships.", new Vector2(329, 230), displayColor2);
 
                     spriteBatch.Draw(texCursorD, new Vector2(329, 297), displayColor1);
-                    spriteBatch.Draw(iconFlashMissile2, new Vector2(330, 298), Color.White);
+                    spriteBatch.Draw(iconSeekerMissile2, new Vector2(330, 298), Color.White);
                     spriteBatch.DrawString(fontPescadero, "Seeker Missile (2)", new Vector2(371, 300), displayColor1);
                     spriteBatch.DrawString(fontPescadero, "A Neoterran projectile equipped with tracking sensors.", new Vector2(329, 339), displayColor2);
 

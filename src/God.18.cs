@@ -102,7 +102,7 @@ namespace The_Adhara_War
                     {
                         // PoN picks the sign of the starting rotation, so raiders face either way.
                         PoN = (Byte)diceRoll.Next(0, 2);
-                        float extra = diceRoll.Next(0, 314) / 100;
+                        float extra = diceRoll.Next(0, 314) / 100f;
                         if (PoN == 0) { extra = extra * -1.0f; }
 
                         // Spawns each raider at a random point inside 460..1699 on both axes, the
@@ -378,7 +378,7 @@ namespace The_Adhara_War
                     for (int i = 0; i < 10; i++)
                     {
                         PoN = (Byte)diceRoll.Next(0, 2);
-                        float extra = diceRoll.Next(0, 314) / 100;
+                        float extra = diceRoll.Next(0, 314) / 100f;
                         if (PoN == 0) { extra = extra * -1.0f; }
 
                         // Sector raiders use 10 for both stats where the skirmish raiders use 20.
@@ -1596,7 +1596,7 @@ namespace The_Adhara_War
                 for (int i = 0; i < 6; i++) { hegemonyShipExplosions2[i] = new Explosion(texExplosion2); }
 
                 hegemonyShipProjectiles1 = new Projectile[24];
-                for (int i = 0; i < 24; i++) { hegemonyShipProjectiles1[i] = new Projectile(5, 0.5555f, 0, 9.0f, texProjectile1); }
+                for (int i = 0; i < 24; i++) { hegemonyShipProjectiles1[i] = new Projectile(5, 0.558f, 0, 9.0f, texProjectile1); }
 
                 hegemonyShipProjectiles2 = new Projectile[6];
                 for (int i = 0; i < 6; i++) { hegemonyShipProjectiles2[i] = new Projectile(10, 0.559f, 0, 8.0f, texProjectile2); }
@@ -1848,7 +1848,7 @@ namespace The_Adhara_War
             {
                 if (guardShip.ID != 6)
                 {
-                    guardShip.AITimer1 = (Byte)diceRoll.Next(300, 600);
+                    guardShip.AITimer1 = diceRoll.Next(300, 600);
 
                     guardShip.mode = 2;
 
@@ -1884,7 +1884,7 @@ namespace The_Adhara_War
             {
                 if (hegemonyShip.ID != 6)
                 {
-                    hegemonyShip.AITimer1 = (Byte)diceRoll.Next(300, 600);
+                    hegemonyShip.AITimer1 = diceRoll.Next(300, 600);
 
                     hegemonyShip.mode = 2;
 

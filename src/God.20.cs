@@ -53,7 +53,7 @@ namespace The_Adhara_War
                     OpenTitleEntry();
                     return;
                 }
-                // Retire is entered on B only: its full-game A quits without a release check.
+                // Retire is entered on B only.
                 if (gamepad.Buttons.B == ButtonState.Pressed && buttonReleasedP1B)
                 {
                     sfxWindowOpen.Play(0.1f, 0f, 0f);

@@ -547,9 +547,7 @@ namespace The_Adhara_War
                 }//End of trial mode stuffs
                 else
                 {
-                    // This A check has no release test, unlike the others, so it fires on any
-                    // frame the button is down.
-                    if (GamePad.GetState((PlayerIndex)playerOne).Buttons.A == ButtonState.Pressed)
+                    if (GamePad.GetState((PlayerIndex)playerOne).Buttons.A == ButtonState.Pressed && buttonReleasedP1A == true)
                     {
                         base.Exit();
                     }

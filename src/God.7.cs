@@ -157,10 +157,6 @@ namespace The_Adhara_War
                                 {
                                     skMenuString1 = "AI (Normal)";
                                     skText1Origin = 61;
-                                    // Only this step returns early. Going from Easy to Normal
-                                    // skips the Y, B and stick handling for the rest of the frame,
-                                    // which the other choices do not.
-                                    return;
                                 }
                                 else if (skMenuString1 == "AI (Normal)")
                                 {

@@ -284,7 +284,7 @@ namespace The_Adhara_War
                                 PoN = (byte)diceRoll.Next(0, 2);
                                 int yOffset = diceRoll.Next(0, 55);
                                 if (PoN == 0) { yOffset = yOffset * -1; }
-                                float newRotation = diceRoll.Next(0, 627) / 100;
+                                float newRotation = diceRoll.Next(0, 627) / 100f;
                                 if (!bustedexplosion.alive) { bustedexplosion.alive = true; bustedexplosion.frame = 0; bustedexplosion.frameTimer = 0; bustedexplosion.position.X = guardShip.position.X + xOffset; bustedexplosion.position.Y = guardShip.position.Y + yOffset; bustedexplosion.rotation = newRotation; bustedexplosion.statusColor = guardShip.statusColor; }
                             }
                             guardShip.hull = 0;
@@ -463,7 +463,7 @@ namespace The_Adhara_War
                         // difficulty (600–899, 900–1799 or 1200–2399 frames, half that for ID 6),
                         // and the ship switches to random waypoints in mode 2. Higher difficulty
                         // makes these breaks rarer.
-                        guardShip.AITimer4--; if (guardShip.AITimer4 == 0) { if (guardDifficulty == 1) { if (guardShip.ID != 6) { guardShip.AITimer4 = diceRoll.Next(600, 900); } else { guardShip.AITimer4 = diceRoll.Next(300, 450); } } else if (guardDifficulty == 2) { if (guardShip.ID != 6) { guardShip.AITimer4 = diceRoll.Next(900, 1800); } else { guardShip.AITimer4 = diceRoll.Next(450, 900); } } else if (guardDifficulty == 3) { if (guardShip.ID != 6) { guardShip.AITimer4 = diceRoll.Next(1200, 2400); } else { guardShip.AITimer4 = diceRoll.Next(600, 1200); } } guardShip.AITimer1 = (byte)diceRoll.Next(240, 481); guardShip.mode = 2; guardShip.xPoint = diceRoll.Next(460, 1701); guardShip.yPoint = diceRoll.Next(460, 1701); }
+                        guardShip.AITimer4--; if (guardShip.AITimer4 == 0) { if (guardDifficulty == 1) { if (guardShip.ID != 6) { guardShip.AITimer4 = diceRoll.Next(600, 900); } else { guardShip.AITimer4 = diceRoll.Next(300, 450); } } else if (guardDifficulty == 2) { if (guardShip.ID != 6) { guardShip.AITimer4 = diceRoll.Next(900, 1800); } else { guardShip.AITimer4 = diceRoll.Next(450, 900); } } else if (guardDifficulty == 3) { if (guardShip.ID != 6) { guardShip.AITimer4 = diceRoll.Next(1200, 2400); } else { guardShip.AITimer4 = diceRoll.Next(600, 1200); } } guardShip.AITimer1 = diceRoll.Next(240, 481); guardShip.mode = 2; guardShip.xPoint = diceRoll.Next(460, 1701); guardShip.yPoint = diceRoll.Next(460, 1701); }
                         // Random waypoints come from 460 to 1700 on each axis, 100 pixels inside
                         // the 360–1800 barrier. Reaching one within 30 pixels in mode 0 picks the
                         // next.
@@ -508,7 +508,7 @@ namespace The_Adhara_War
                     {
                         hegemonyShip.speed = hegemonyShip.engine;
                         Vector2 hegemonyDestination = new Vector2(hegemonyShip.xPoint, hegemonyShip.yPoint);
-                        hegemonyShip.AITimer4--; if (hegemonyShip.AITimer4 == 0) { if (hegemonyDifficulty == 1) { if (hegemonyShip.ID != 6) { hegemonyShip.AITimer4 = diceRoll.Next(600, 900); } else { hegemonyShip.AITimer4 = diceRoll.Next(300, 450); } } else if (hegemonyDifficulty == 2) { if (hegemonyShip.ID != 6) { hegemonyShip.AITimer4 = diceRoll.Next(900, 1800); } else { hegemonyShip.AITimer4 = diceRoll.Next(450, 900); } } else if (hegemonyDifficulty == 3) { if (hegemonyShip.ID != 6) { hegemonyShip.AITimer4 = diceRoll.Next(1200, 2400); } else { hegemonyShip.AITimer4 = diceRoll.Next(600, 1200); } } hegemonyShip.AITimer1 = (byte)diceRoll.Next(240, 481); hegemonyShip.mode = 2; hegemonyShip.xPoint = diceRoll.Next(460, 1701); hegemonyShip.yPoint = diceRoll.Next(460, 1701); }
+                        hegemonyShip.AITimer4--; if (hegemonyShip.AITimer4 == 0) { if (hegemonyDifficulty == 1) { if (hegemonyShip.ID != 6) { hegemonyShip.AITimer4 = diceRoll.Next(600, 900); } else { hegemonyShip.AITimer4 = diceRoll.Next(300, 450); } } else if (hegemonyDifficulty == 2) { if (hegemonyShip.ID != 6) { hegemonyShip.AITimer4 = diceRoll.Next(900, 1800); } else { hegemonyShip.AITimer4 = diceRoll.Next(450, 900); } } else if (hegemonyDifficulty == 3) { if (hegemonyShip.ID != 6) { hegemonyShip.AITimer4 = diceRoll.Next(1200, 2400); } else { hegemonyShip.AITimer4 = diceRoll.Next(600, 1200); } } hegemonyShip.AITimer1 = diceRoll.Next(240, 481); hegemonyShip.mode = 2; hegemonyShip.xPoint = diceRoll.Next(460, 1701); hegemonyShip.yPoint = diceRoll.Next(460, 1701); }
                         // IDs below 3 break off within 30 pixels, except while overloaded, so an
                         // overloaded ship keeps driving into its target. The overload ram is
                         // handled further down.
@@ -581,7 +581,7 @@ namespace The_Adhara_War
                                         if (!jumped && (!cloaked || exposedTimer > 0)) { raider.mode = 1; raider.xPoint = hegemonyShip.position.X; raider.yPoint = hegemonyShip.position.Y; }
                                         else { raider.AITimer1 = (byte)diceRoll.Next(120, 241); raider.xPoint = diceRoll.Next(460, 1701); raider.yPoint = diceRoll.Next(460, 1701); }
                                     }
-                                    else if (Vector2.Distance(raider.position, hegemonyShip.position) <= 30) { raider.xPoint = diceRoll.Next(460, 1701); raider.yPoint = diceRoll.Next(460, 1701); }
+                                    else if (Vector2.Distance(raider.position, raiderDestination) <= 30) { raider.xPoint = diceRoll.Next(460, 1701); raider.yPoint = diceRoll.Next(460, 1701); }
                                 }
                             }
                             raiderDestination = new Vector2(raider.xPoint, raider.yPoint);
@@ -2176,7 +2176,7 @@ namespace The_Adhara_War
                                         // both when damping and 125 % from the shield when not;
                                         // plain sgSpecial 4 is 75 %.
                                         if (collisionShip == guardShip && damping && sgSpecial == 4) { collisionShip.shield -= (int)(projectile.damage * 0.25); collisionShip.power -= (int)(projectile.damage * 0.5); if (collisionShip.power < 0) { collisionShip.power = 0; } }
-                                        else if (collisionShip == guardShip && damping && sgSpecial != 4) { collisionShip.shield -= (int)(projectile.damage * 0.5) * collisionShip.damageMultiplier; collisionShip.power -= (int)(projectile.damage * 0.5); if (collisionShip.power < 0) { collisionShip.power = 0; } }
+                                        else if (collisionShip == guardShip && damping && sgSpecial != 4) { collisionShip.shield -= (int)(projectile.damage * 0.5); collisionShip.power -= (int)(projectile.damage * 0.5); if (collisionShip.power < 0) { collisionShip.power = 0; } }
                                         else if (sgSpecial == 8 && damping) { collisionShip.shield -= (int)(projectile.damage * 0.75); collisionShip.power -= (int)(projectile.damage * 0.75); if (collisionShip.power < 0) { collisionShip.power = 0; } }
                                         else if (sgSpecial == 8 && !damping) { collisionShip.shield -= (int)(projectile.damage * 1.25); }
                                         else if (sgSpecial == 4) { collisionShip.shield -= (int)(projectile.damage * 0.75); }
@@ -2417,7 +2417,7 @@ namespace The_Adhara_War
                                     {
                                         if (!raider.alive)
                                         {
-                                            raider.alive = true; raider.position = new Vector2(diceRoll.Next(460, 1700), diceRoll.Next(460, 1700)); PoN = (byte)diceRoll.Next(0, 2); raider.rotation = diceRoll.Next(0, 314) / 100; if (PoN == 0) { raider.rotation *= -1; } raider.mode = 1; raider.target = (byte)diceRoll.Next(0, 2);
+                                            raider.alive = true; raider.position = new Vector2(diceRoll.Next(460, 1700), diceRoll.Next(460, 1700)); PoN = (byte)diceRoll.Next(0, 2); raider.rotation = diceRoll.Next(0, 314) / 100f; if (PoN == 0) { raider.rotation *= -1; } raider.mode = 1; raider.target = (byte)diceRoll.Next(0, 2);
                                             break;
                                         }
                                     }
@@ -2483,7 +2483,7 @@ namespace The_Adhara_War
                     sgTimer1--; sgTimer2--; sgTimer3--;
                     if (sgTimer1 == 0)
                     {
-                        float sgRotation1 = diceRoll.Next(0, 627) / 100;
+                        float sgRotation1 = diceRoll.Next(0, 627) / 100f;
                         int sgX1 = diceRoll.Next(384, 1776); int sgY1 = diceRoll.Next(384, 1776);
                         foreach (PlasmaStorm plasmaStorm in plasmaStorms1) { if (!plasmaStorm.alive) { plasmaStorm.alive = true; plasmaStorm.position = new Vector2(sgX1, sgY1); plasmaStorm.rotation = sgRotation1; break; } }
                         foreach (Explosion explosion in plasmaStormExplosions1) { if (!explosion.alive) { explosion.alive = true; explosion.frame = 0; explosion.frameTimer = 0; explosion.position = new Vector2(sgX1, sgY1); explosion.rotation = sgRotation1; break; } }
@@ -2491,7 +2491,7 @@ namespace The_Adhara_War
                     }
                     if (sgTimer2 == 0)
                     {
-                        float sgRotation2 = diceRoll.Next(0, 627) / 100;
+                        float sgRotation2 = diceRoll.Next(0, 627) / 100f;
                         int sgX2 = diceRoll.Next(392, 1768); int sgY2 = diceRoll.Next(392, 1768);
                         foreach (PlasmaStorm plasmaStorm in plasmaStorms2) { if (!plasmaStorm.alive) { plasmaStorm.alive = true; plasmaStorm.position = new Vector2(sgX2, sgY2); plasmaStorm.rotation = sgRotation2; break; } }
                         foreach (Explosion explosion in plasmaStormExplosions2) { if (!explosion.alive) { explosion.alive = true; explosion.frame = 0; explosion.frameTimer = 0; explosion.position = new Vector2(sgX2, sgY2); explosion.rotation = sgRotation2; break; } }
@@ -2499,7 +2499,7 @@ namespace The_Adhara_War
                     }
                     if (sgTimer3 == 0)
                     {
-                        float sgRotation3 = diceRoll.Next(0, 627) / 100;
+                        float sgRotation3 = diceRoll.Next(0, 627) / 100f;
                         int sgX3 = diceRoll.Next(400, 1760); int sgY3 = diceRoll.Next(400, 1760);
                         foreach (PlasmaStorm plasmaStorm in plasmaStorms3) { if (!plasmaStorm.alive) { plasmaStorm.alive = true; plasmaStorm.position = new Vector2(sgX3, sgY3); plasmaStorm.rotation = sgRotation3; break; } }
                         foreach (Explosion explosion in plasmaStormExplosions3) { if (!explosion.alive) { explosion.alive = true; explosion.frame = 0; explosion.frameTimer = 0; explosion.position = new Vector2(sgX3, sgY3); explosion.rotation = sgRotation3; break; } }

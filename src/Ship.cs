@@ -21,7 +21,6 @@ namespace The_Adhara_War
         //ship byte values
         public byte adjustedAlpha;
         public byte alpha;
-        public byte AITimer1;
         public byte AITimer2;
         public byte AITimer3;
         public byte animationAlpha;
@@ -74,6 +73,7 @@ namespace The_Adhara_War
         public float yPoint;
 
         //ship integer values
+        public int AITimer1;
         public int AITimer4;
         public int hull;
         public int maxHull;

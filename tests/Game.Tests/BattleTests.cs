@@ -126,9 +126,13 @@ namespace Game.Tests
         {
             GameDriver.Play(d =>
             {
+                d.Until(() => d.State == "TitleDetect", 5000, "TitleDetect");
+                d.Set("diceRoll", new SkirmishTests.CyclingDice());         // a random ship other than 6
                 SkirmishTests.Open(d);
                 d.Tap(Right); d.Tap(Down); d.Tap(A); d.Tap(A);              // Declare War, briefing
                 var hegemony = d.Get<Ship>("hegemonyShip");
+                Assert.NotEqual(6, hegemony.ID);
+                Assert.InRange(hegemony.AITimer1, 300, 599);                // the AI's first wait
                 d.Frames(120);
                 d.Tap(Start, 1);
                 Assert.False(d.Get<bool>("gamePaused"), "a pad with no side does not pause");
@@ -162,6 +166,7 @@ namespace Game.Tests
                 d.Set("diceRoll", new SkirmishTests.CyclingDice());         // the raiders' timers roll short
                 FlyHegemony(d, "Asteroid Field", 4);                        // the Blade
                 Assert.Equal(1, d.Get<byte>("sgSpecial"));
+                Assert.InRange(d.Get<Ship>("guardShip").AITimer1, 300, 599);  // the AI guard's first wait
                 var raiders = d.Get<Ship[]>("sgRaiders");
                 d.Until(() => raiders.Any(r => r.alive && r.jumping == 0), 900, "a raider coming in");
 

@@ -197,8 +197,13 @@ namespace Game.Tests
             {
                 GameDriver.Play(d =>
                 {
-                    d.BootToTitleMenu();
+                    d.Until(() => d.State == "TitleDetect", 5000, "TitleDetect");
+                    d.Hold(A, true);                            // A pressed at "press A" and held
+                    d.Frames(3);
                     d.Tap(B, "Retire");
+                    d.Frames(10);
+                    Assert.Equal("Retire", d.State);            // the held A does not quit
+                    d.Hold(A, false);
                     d.Tap(B, "TitleMenu");
                     d.Lit(2);
                     d.Tap(B, "Retire");
